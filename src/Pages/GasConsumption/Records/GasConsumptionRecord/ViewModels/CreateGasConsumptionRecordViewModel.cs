@@ -15,7 +15,7 @@ public class CreateGasConsumptionRecordViewModel
     /// that renders this form.
     /// </summary>
     [Required]
-    [SelectItems(nameof(ClientList))]
+    [SelectItems(nameof(CreateModel.ClientList))]
     [Display(Name = "GasConsumptionRecordClientId")]
     public Guid ClientId { get; set; }
 

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.GasConsumption.Localization.Record;
+
+public class RecordResource;
